@@ -1,0 +1,10 @@
+namespace Shared.Domain.Models.Criterias.SeventhCriterias
+{
+    public class SeventhCriteria : ModelBase<Guid>
+    {
+        public Guid QualificationRequestId { get; set; }
+        public virtual QualificationRequests.QualificationRequest QualificationRequest { get; set; }
+        public decimal TotalScore => Decisions.Where(d => d.Decision).Count() * (decimal)0.25;
+        public virtual ICollection<SeventhCriteriaDecision> Decisions { get; set; } = new List<SeventhCriteriaDecision>();
+    }
+}
