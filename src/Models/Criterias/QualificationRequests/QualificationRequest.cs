@@ -14,7 +14,7 @@ namespace Shared.Domain.Models.Criterias.QualificationRequests
 {
     public class QualificationRequest : ModelBase<Guid>
     {
-        public QualificationStatus? Status { get; set; } = QualificationStatus.New;
+        public QualificationStatus? Status { get; set; } = QualificationStatus.Pending;
 
         public string EngOfficeUserId { get; set; }
         public virtual ApplicationUser EngOfficeUser { get; set; }
