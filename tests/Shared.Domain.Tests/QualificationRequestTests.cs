@@ -80,7 +80,7 @@ public class QualificationRequestTests
     }
 
     [Theory]
-    [InlineData(0, 0), InlineData(1, 1), InlineData(4, 1), InlineData(5, 0), InlineData(8, 2), InlineData(10, 2), InlineData(11, 3), InlineData(12, 4)]
+    [InlineData(0, 0), InlineData(1, 1), InlineData(4, 1), InlineData(5, 1), InlineData(8, 2), InlineData(10, 2), InlineData(11, 3), InlineData(12, 4)]
     public void OfficeExperienceGradeFollowsYears(int years, int grade)
     {
         Assert.Equal(grade, new OfficeExperience { YearsOfExperience = years }.Grade);

@@ -62,6 +62,7 @@ public class ValidationAttributeTests
     {
         Assert.Equal(["CountNoteRequired"], Validate(new Form { Count = 5 }));
         Assert.Empty(Validate(new Form { Count = 5, CountNote = "five" }));
+        Assert.Equal("NoteRequired", Check(new RequiredIfAllHasValue(nameof(Form.Reason)) { ErrorMessage = "NoteRequired" }, null, new Form { Reason = "closed" }));
     }
 
     [Fact]

@@ -23,7 +23,7 @@ public class GreaterThanOrEqualsAttribute(string comparisonProperty, bool valida
 
         ErrorMessage = ErrorMessageString;
         Type? type = value.GetType();
-        if (type == typeof(IComparable))
+        if (!typeof(IComparable).IsAssignableFrom(type))
         {
             throw new ArgumentException("value has not implemented IComparable interface");
         }

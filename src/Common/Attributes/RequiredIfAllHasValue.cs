@@ -34,9 +34,9 @@ public class RequiredIfAllHasValue : ValidationAttribute
 
                 object? otherPropertyValue = otherPropertyInfo.GetValue(instance);
 
-                // The default comes from Activator.CreateInstance of the property type, so an int
-                // of 0 counts as empty while 5 triggers the requirement.
-                if (otherPropertyValue != null && !otherPropertyValue.Equals(Activator.CreateInstance(otherPropertyInfo.PropertyType)))
+                // The default of a value type comes from Activator.CreateInstance, so an int of 0
+                // counts as empty while 5 triggers the requirement; a reference type's default is null.
+                if (otherPropertyValue != null && !otherPropertyValue.Equals(otherPropertyInfo.PropertyType.IsValueType ? Activator.CreateInstance(otherPropertyInfo.PropertyType) : null))
                 {
                     allHasValue = false;
                     break;

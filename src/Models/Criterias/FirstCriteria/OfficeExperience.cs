@@ -21,7 +21,7 @@ namespace Shared.Domain.Models.Criterias.FirstCriteria
                 {
                     return 2;
                 }
-                else if (YearsOfExperience >= 1 && YearsOfExperience <= 4)
+                else if (YearsOfExperience >= 1)
                 {
                     return 1;
                 }
