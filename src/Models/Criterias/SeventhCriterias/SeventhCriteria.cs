@@ -4,7 +4,7 @@ namespace Shared.Domain.Models.Criterias.SeventhCriterias
     {
         public Guid QualificationRequestId { get; set; }
         public virtual QualificationRequests.QualificationRequest QualificationRequest { get; set; }
-        public decimal TotalScore => Decisions.Where(d => d.Decision).Count() * (decimal)0.25;
+        public decimal TotalScore => Decisions.Where(d => d.Decision).Count() * 0.25m;
         public virtual ICollection<SeventhCriteriaDecision> Decisions { get; set; } = new List<SeventhCriteriaDecision>();
     }
 }
