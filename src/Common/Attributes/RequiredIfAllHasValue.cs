@@ -22,7 +22,7 @@ public class RequiredIfAllHasValue : ValidationAttribute
     protected override ValidationResult IsValid(object value, ValidationContext validationContext)
     {
         object? instance = validationContext.ObjectInstance;
-        bool allHasValue = true;
+        bool noneHasValue = true;
         foreach (string property in _propertyNames)
         {
             // Null or empty names in the list are skipped.
@@ -38,13 +38,13 @@ public class RequiredIfAllHasValue : ValidationAttribute
                 // counts as empty while 5 triggers the requirement; a reference type's default is null.
                 if (otherPropertyValue != null && !otherPropertyValue.Equals(otherPropertyInfo.PropertyType.IsValueType ? Activator.CreateInstance(otherPropertyInfo.PropertyType) : null))
                 {
-                    allHasValue = false;
+                    noneHasValue = false;
                     break;
                 }
             }
         }
 
-        if (allHasValue)
+        if (noneHasValue)
         {
             return ValidationResult.Success;
         }

@@ -21,7 +21,7 @@ public class RequiredIfAllNotNullAttribute : ValidationAttribute
     protected override ValidationResult IsValid(object value, ValidationContext validationContext)
     {
         object? instance = validationContext.ObjectInstance;
-        bool allNotNull = true;
+        bool allNull = true;
         foreach (string property in _propertyNames)
         {
             if (!string.IsNullOrEmpty(property))
@@ -36,13 +36,13 @@ public class RequiredIfAllNotNullAttribute : ValidationAttribute
                 // even when it holds 0.
                 if (otherPropertyValue != null)
                 {
-                    allNotNull = false;
+                    allNull = false;
                     break;
                 }
             }
         }
 
-        if (allNotNull)
+        if (allNull)
         {
             return ValidationResult.Success;
         }
