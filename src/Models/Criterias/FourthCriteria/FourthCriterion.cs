@@ -16,14 +16,14 @@ namespace Shared.Domain.Models.Criterias.FourthCriteria
             get
             {
                 var designProjectsSum = Math.Min(SpecialProjects
-                    .Where(se => se.IsApproved == true && se.State == ProjectState.Design)
+                    .Where(p => p.IsApproved == true && p.State == ProjectState.Design)
                     .Sum(p => p.Score), 5);
 
-                var superVisedProjectCount = Math.Min(SpecialProjects
-                     .Where(se => se.IsApproved == true && se.State == ProjectState.Supervised)
+                var supervisedProjectsSum = Math.Min(SpecialProjects
+                     .Where(p => p.IsApproved == true && p.State == ProjectState.Supervised)
                      .Sum(p => p.Score), 5);
 
-                return (decimal)(designProjectsSum + superVisedProjectCount);
+                return (decimal)(designProjectsSum + supervisedProjectsSum);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace Shared.Domain.Models.Criterias.SixthCriterias
                 if (IsApproved == null) return 0;
                 if (IsApproved == true)
                 {
-                    decimal classificationScore = GetClassificationMultiplier(Classification);
+                    decimal classificationScore = GetClassificationScore(Classification);
                     decimal headquartersScore = HaveHeadQuarter == true ? 2 : 0;
                     decimal websiteScore = HaveWebsite == true ? 1 : 0;
                     return Math.Min(classificationScore + headquartersScore + websiteScore, 5);
@@ -26,7 +26,7 @@ namespace Shared.Domain.Models.Criterias.SixthCriterias
                 return 0;
             }
         }
-        private decimal GetClassificationMultiplier(OfficeClassification? classification)
+        private decimal GetClassificationScore(OfficeClassification? classification)
         {
             if (classification == null) return 0;
 
