@@ -64,7 +64,7 @@ namespace Shared.Domain.Models.Criterias.QualificationRequests
         {
             get
             {
-                decimal score = (BusinessAxesCriterion?.TotalScore ?? 0)
+                return (BusinessAxesCriterion?.TotalScore ?? 0)
                                 + (OfficeExperience?.Grade ?? 0)
                                 + (EmployeeSpecializationCriterion?.TotalScore ?? 0)
                                 + (EighthNinthCriterion?.TotalScoreForEighthCriterion ?? 0)
@@ -74,7 +74,6 @@ namespace Shared.Domain.Models.Criterias.QualificationRequests
                                 + (ThirdCriterion?.TotalScore ?? 0)
                                 + (SixthCriteria?.Score ?? 0)
                                 + (SeventhCriteria?.TotalScore ?? 0);
-                return score;
 
             }
         }
